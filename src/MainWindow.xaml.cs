@@ -448,7 +448,7 @@ namespace PririVex
 
         /// <summary>
         /// Bound to the ListView. Each item's ID is its index in the settings string collection for
-        /// the current mode at the time CheckAccounts built the list.
+        /// the current mode, set by CheckAccounts and renewed by Drop.
         /// </summary>
         public ObservableCollection<AccountItem> AccountItems { get; set; }
 
@@ -1324,6 +1324,7 @@ namespace PririVex
         /// Moves the dragged item from indexA toward InsertIndex by adjacent swaps. The same swap
         /// sequence is applied to the settings collection, so the saved order matches the displayed
         /// order. For example, moving 0 to 2 swaps (0,1) and then (1,2), so A,B,C becomes B,C,A.
+        /// Each row then takes its new index as ID, so it goes on naming its own settings entry.
         /// </summary>
         public void Drop(IDropInfo dropInfo)
         {
@@ -1365,6 +1366,10 @@ namespace PririVex
                 {
                     Swap(accountData, i, i - 1);
                 }
+            }
+            for (int i = 0; i < AccountItems.Count; i++)
+            {
+                AccountItems[i].ID = i;
             }
             Settings.Default.Save();
         }
