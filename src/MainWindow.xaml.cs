@@ -1275,6 +1275,8 @@ namespace PririVex
                         Settings.Default.AccountsSeason.Remove(accountData);
                     }
                     Settings.Default.Save();
+                    // The next entry has moved into this index.
+                    index--;
                 }
             }
         }
