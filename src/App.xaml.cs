@@ -24,6 +24,7 @@ namespace PririVex
 
             if (!createdNew)
             {
+                mutex = null;
                 Current.Shutdown();
             }
         }

@@ -91,11 +91,13 @@ namespace PririVex
         }
 
         /// <summary>
-        /// Sets the status line for the given stage in the current language. A type with no
-        /// matching case leaves the previous text on screen.
+        /// Sets the status line for the given stage in the current language and records the stage
+        /// in ProgressTextType, so a language change shows it again. A type with no matching case
+        /// leaves the previous text on screen.
         /// </summary>
         public static void ProgressText(ProgressTextType type)
         {
+            ProgressTextType = type;
             mainWindow.ProgressText.Dispatcher.Invoke(() =>
             {
                 int LanguageSettingsUpdater = Properties.Settings.Default.Language;
