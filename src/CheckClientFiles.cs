@@ -15,6 +15,7 @@ namespace PririVex
         public bool checkType;     
         public CancellationToken cancellationToken;
         private long size, packedsize, totalBytesDownloaded;
+        private bool downloadFailed;
         public void CheckClient()
         {
             if (!Intermediate.CHECK_STATUS)
@@ -38,11 +39,11 @@ namespace PririVex
                 if (url != null)
                 {
                     // Non-blocking async operation here
-                    _ = Task.Run(() => CheckClientStart(url));
+                    _ = Task.Run(() => CheckClientStart(url)).ContinueWith(task => EndCheckFiles(ProgressTextType.UpdateCancel), TaskContinuationOptions.OnlyOnFaulted);
                 }
             }
         }      
-        private async void CheckClientStart(string url)
+        private async Task CheckClientStart(string url)
         {
             string ftpClientInfoUrl = url + "UpdateInfo.xml";
 
@@ -82,6 +83,7 @@ namespace PririVex
 
                         if (cancellationToken.IsCancellationRequested)
                         {
+                            await Task.WhenAll(clientTask);
                             EndCheckFiles(ProgressTextType.UpdateCancel);
                             return;
                         }
@@ -105,6 +107,7 @@ namespace PririVex
                     
                     if (cancellationToken.IsCancellationRequested)
                     {
+                        await Task.WhenAll(clientTask);
                         EndCheckFiles(ProgressTextType.UpdateCancel);
                         return;
                     }
@@ -167,6 +170,7 @@ namespace PririVex
 
                                         if (cancellationToken.IsCancellationRequested)
                                         {
+                                            await Task.WhenAll(tasks);
                                             Intermediate.DownloadSpeed(0, true);
                                             Intermediate.RemainingTime(0, true);
                                             EndCheckFiles(ProgressTextType.UpdateCancel);
@@ -201,7 +205,7 @@ namespace PririVex
                                 }
                             }
 
-                            EndCheckFiles(ProgressTextType.UpdateIsSuccess);                              
+                            EndCheckFiles(downloadFailed ? ProgressTextType.UpdateCancel : ProgressTextType.UpdateIsSuccess);
                         }
                         else
                         {
@@ -210,7 +214,7 @@ namespace PririVex
                     }
                     else
                     {
-                        EndCheckFiles(ProgressTextType.UpdateIsSuccess);
+                        EndCheckFiles(ProgressTextType.UpdateCancel);
                     }
                 }
                 else
@@ -220,7 +224,7 @@ namespace PririVex
             }
             else
             {
-                EndCheckFiles(ProgressTextType.UpdateIsSuccess);
+                EndCheckFiles(ProgressTextType.UpdateCancel);
             }
         }
 
@@ -271,8 +275,6 @@ namespace PririVex
                 return Task.CompletedTask;
             }
 
-            Intermediate.ProgressPercent(Intermediate.ProgressValue(1));
-
             return Task.CompletedTask;
         }
 
@@ -304,11 +306,12 @@ namespace PririVex
 
             try
             {
-                string tempFileName = Path.GetFileName(ftpFileUrl);
+                string tempFileName = Path.GetRandomFileName();
                 string tempFolderPath = Path.GetTempPath();
                 string tempFilePath = Path.Combine(tempFolderPath, tempFileName);
 
                 int bytesRead = 0;
+                long fileBytesRead = 0;
 
                 if (cancellationToken.IsCancellationRequested)
                 {
@@ -335,6 +338,7 @@ namespace PririVex
                                 await fileStream.WriteAsync(buffer, 0, bytesRead);
 
                                 Intermediate.ProgressPercent(Intermediate.ProgressValue(bytesRead));
+                                fileBytesRead += bytesRead;
 
                                 Interlocked.Add(ref totalBytesDownloaded, bytesRead);
 
@@ -352,8 +356,9 @@ namespace PririVex
                 }
                 catch
                 {
-                    Intermediate.ProgressPercent(Intermediate.ProgressValue(bytesRead * -1));
+                    Intermediate.ProgressPercent(Intermediate.ProgressValue(fileBytesRead * -1));
                     bytesRead = 0;
+                    downloadFailed = true;
                     return;
                 }
 
@@ -373,7 +378,7 @@ namespace PririVex
             }
             catch
             {
-
+                downloadFailed = true;
             }
         }
 
@@ -399,20 +404,25 @@ namespace PririVex
 
                 using (ZipArchive archive = ZipFile.OpenRead(zipFilePath))
                 {
+                    // The archive shares one stream among its entries, so they are extracted one at a
+                    // time, and a cancel disposes it only between two entries.
                     Parallel.ForEach(archive.Entries, parallelOptions, entry =>
                     {
-                        if (cancellationToken.IsCancellationRequested)
+                        lock (archive)
                         {
-                            archive.Dispose();
-                            return;
-                        }
+                            if (cancellationToken.IsCancellationRequested)
+                            {
+                                archive.Dispose();
+                                return;
+                            }
 
-                        string fullPath = Path.GetFullPath(Path.Combine(basePath, entry.FullName));
-                        if (!fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
-                        {
-                            return;
+                            string fullPath = Path.GetFullPath(Path.Combine(basePath, entry.FullName));
+                            if (!fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
+                            {
+                                return;
+                            }
+                            entry.ExtractToFile(fullPath, true);
                         }
-                        entry.ExtractToFile(fullPath, true);
                     });
                 }
 
