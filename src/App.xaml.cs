@@ -44,6 +44,11 @@ namespace PririVex
 
             base.OnStartup(e);
 
+            if (mutex == null)
+            {
+                return;
+            }
+
             string exeFileName = AppDomain.CurrentDomain.FriendlyName;
             string newFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeFileName);
             string deleteFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "delete");
@@ -97,7 +102,10 @@ namespace PririVex
             }
             catch
             {
-
+                if (File.Exists(deleteFilePath) && !File.Exists(newFilePath))
+                {
+                    File.Move(deleteFilePath, newFilePath);
+                }
             }
 
             if (File.Exists(deleteFilePath))
@@ -112,9 +120,15 @@ namespace PririVex
                 }
             }
 
+            Assembly dragDropAssembly = null;
             AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
             {
                 string dllResourceName = "PririVex.Resources.DragDrop.dll";
+
+                if (!string.Equals(new AssemblyName(args.Name).Name, "GongSolutions.Wpf.DragDrop", StringComparison.OrdinalIgnoreCase))
+                    return null;
+                if (dragDropAssembly != null)
+                    return dragDropAssembly;
 
                 using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(dllResourceName))
                 {
@@ -123,7 +137,7 @@ namespace PririVex
 
                     byte[] assemblyBytes = new byte[stream.Length];
                     _ = stream.Read(assemblyBytes, 0, assemblyBytes.Length);
-                    return Assembly.Load(assemblyBytes);
+                    return dragDropAssembly = Assembly.Load(assemblyBytes);
                 }
             };
         }
