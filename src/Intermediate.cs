@@ -350,8 +350,8 @@ namespace PririVex
                 if ((currentTime - RemainingLastUpdateTime).TotalSeconds >= 1)
                 {
                     RemainingLastUpdateTime = currentTime;
-                    // The value is taken as seconds. The hh format shows only the hours part of
-                    // the day, so 90000 seconds (25 hours) shows as 01:00:00.
+                    // The value is taken as seconds and shown in whole hours, so 90000 seconds
+                    // (25 hours) shows as 25:00:00.
                     TimeSpan timeSpan = TimeSpan.FromSeconds(remainingTime);
                     mainWindow.TimeMsgTextBlock.Dispatcher.Invoke(() =>
                     {
@@ -382,7 +382,7 @@ namespace PririVex
 
                     mainWindow.TimeValueTextBlock.Dispatcher.Invoke(() =>
                     {
-                        mainWindow.TimeValueTextBlock.Text = timeSpan.ToString(@"hh\:mm\:ss");
+                        mainWindow.TimeValueTextBlock.Text = $@"{(int)timeSpan.TotalHours:00}:{timeSpan:mm\:ss}";
                     });
                 }
             }

@@ -710,7 +710,7 @@ namespace PririVex
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
                     UseShellExecute = true,
-                    WorkingDirectory = fullClientPath,
+                    WorkingDirectory = Path.GetDirectoryName(fullClientPath),
                     FileName = fullClientPath,
                     Verb = "runas",
                 };
