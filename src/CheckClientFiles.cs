@@ -270,11 +270,6 @@ namespace PririVex
                 ToUpdate.Add(fileInfoData);
             }
 
-            if (cancellationToken.IsCancellationRequested)
-            {
-                return Task.CompletedTask;
-            }
-
             return Task.CompletedTask;
         }
 
