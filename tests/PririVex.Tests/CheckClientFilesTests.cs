@@ -26,12 +26,12 @@ namespace PririVex.Tests
         {
             string zipPath = Path.Combine(folder, "files.zip");
             var random = new Random(1);
-            var contents = new byte[40][];
+            var contents = new byte[1000][];
             using (ZipArchive archive = ZipFile.Open(zipPath, ZipArchiveMode.Create))
             {
                 for (int i = 0; i < contents.Length; i++)
                 {
-                    contents[i] = new byte[256 * 1024];
+                    contents[i] = new byte[8 * 1024];
                     random.NextBytes(contents[i]);
                     using (Stream stream = archive.CreateEntry($"file{i}.dat", CompressionLevel.NoCompression).Open())
                     {
