@@ -1325,13 +1325,14 @@ namespace PririVex
         /// <summary>
         /// Moves the dragged item from indexA toward InsertIndex by adjacent swaps. The same swap
         /// sequence is applied to the settings collection, so the saved order matches the displayed
-        /// order. For example, moving 0 to 2 swaps (0,1) and then (1,2), so A,B,C becomes B,C,A.
+        /// order. InsertIndex counts the dragged item, so a move down ends one above it: dropping 0
+        /// at InsertIndex 3 swaps (0,1) and then (1,2), so A,B,C,D becomes B,C,A,D.
         /// Each row then takes its new index as ID, so it goes on naming its own settings entry.
         /// </summary>
         public void Drop(IDropInfo dropInfo)
         {
             int indexA = AccountItems.IndexOf((AccountItem)dropInfo.Data);
-            int indexB = dropInfo.InsertIndex;
+            int indexB = dropInfo.InsertIndex > indexA ? dropInfo.InsertIndex - 1 : dropInfo.InsertIndex;
             IList accountData;
             if (indexA < indexB)
             {
