@@ -54,7 +54,7 @@ namespace PririVex
             XmlRead xmlRead = new XmlRead();
             Dictionary<string, FileInfoData> serverPatchList = new Dictionary<string, FileInfoData>();        
 
-            if (xmlRead.PatcListhRead(ref serverPatchList, ftpClientInfoUrl))
+            if (xmlRead.PatchListRead(ref serverPatchList, ftpClientInfoUrl))
             {
                 if (cancellationToken.IsCancellationRequested)
                 {

@@ -5,7 +5,7 @@ namespace PririVex
 {
     internal class XmlRead
     {
-        public bool PatcListhRead(ref Dictionary<string, FileInfoData> patchList, string xmlUrl)
+        public bool PatchListRead(ref Dictionary<string, FileInfoData> patchList, string xmlUrl)
         {
             XmlTextReader xmlReader = new XmlTextReader(xmlUrl);
             XmlDocument xmlDoc = new XmlDocument();

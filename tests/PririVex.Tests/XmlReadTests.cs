@@ -32,7 +32,7 @@ namespace PririVex.Tests
         {
             File.WriteAllText(path, $"<UpdateInfo><Folder><Folders>{string.Join("", folders)}</Folders></Folder></UpdateInfo>");
             var patchList = new Dictionary<string, FileInfoData>();
-            Assert.True(new XmlRead().PatcListhRead(ref patchList, path));
+            Assert.True(new XmlRead().PatchListRead(ref patchList, path));
             return patchList;
         }
 
@@ -72,10 +72,10 @@ namespace PririVex.Tests
         public void GivesFalseForAMissingOrNonXmlSource()
         {
             var patchList = new Dictionary<string, FileInfoData>();
-            Assert.False(new XmlRead().PatcListhRead(ref patchList, path));
+            Assert.False(new XmlRead().PatchListRead(ref patchList, path));
 
             File.WriteAllText(path, "not xml");
-            Assert.False(new XmlRead().PatcListhRead(ref patchList, path));
+            Assert.False(new XmlRead().PatchListRead(ref patchList, path));
         }
     }
 }
