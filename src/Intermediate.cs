@@ -54,35 +54,35 @@ namespace PririVex
                     case 1:
                         if (packedsizeInGigaBytes > 0 && downloadInGigaBytes > 0)
                         {
-                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.RU_GigatybeMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.RU_GigatybeMsg})";
+                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.RU_GigabyteMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.RU_GigabyteMsg})";
                         }
                         mainWindow.ProgressText.Text = Properties.Resources.RU_UpdateDownloadFiles + DownloadTotal;
                         break;
                     case 2:
                         if (packedsizeInGigaBytes > 0 && downloadInGigaBytes > 0)
                         {
-                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.UA_GigatybeMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.UA_GigatybeMsg})";
+                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.UA_GigabyteMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.UA_GigabyteMsg})";
                         }
                         mainWindow.ProgressText.Text = Properties.Resources.UA_UpdateDownloadFiles + DownloadTotal;
                         break;
                     case 3:
                         if (packedsizeInGigaBytes > 0 && downloadInGigaBytes > 0)
                         {
-                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.PL_GigatybeMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.PL_GigatybeMsg})";
+                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.PL_GigabyteMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.PL_GigabyteMsg})";
                         }
                         mainWindow.ProgressText.Text = Properties.Resources.PL_UpdateDownloadFiles + DownloadTotal;
                         break;
                     case 4:
                         if (packedsizeInGigaBytes > 0 && downloadInGigaBytes > 0)
                         {
-                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.CN_GigatybeMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.CN_GigatybeMsg})";
+                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.CN_GigabyteMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.CN_GigabyteMsg})";
                         }
                         mainWindow.ProgressText.Text = Properties.Resources.CN_UpdateDownloadFiles + DownloadTotal;
                         break;
                     default:
                         if (packedsizeInGigaBytes > 0 && downloadInGigaBytes > 0)
                         {
-                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.EN_GigatybeMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.EN_GigatybeMsg})";
+                            DownloadTotal = $" ({downloadInGigaBytes:F2}{Properties.Resources.EN_GigabyteMsg}/{packedsizeInGigaBytes:F2}{Properties.Resources.EN_GigabyteMsg})";
                         }
                         mainWindow.ProgressText.Text = Properties.Resources.EN_UpdateDownloadFiles + DownloadTotal;
                         break;

@@ -175,9 +175,9 @@ namespace PririVex.Properties {
         /// <summary>
         ///   Ищет локализованную строку, похожую на Gb.
         /// </summary>
-        internal static string CN_GigatybeMsg {
+        internal static string CN_GigabyteMsg {
             get {
-                return ResourceManager.GetString("CN_GigatybeMsg", resourceCulture);
+                return ResourceManager.GetString("CN_GigabyteMsg", resourceCulture);
             }
         }
         
@@ -571,9 +571,9 @@ namespace PririVex.Properties {
         /// <summary>
         ///   Ищет локализованную строку, похожую на Gb.
         /// </summary>
-        internal static string EN_GigatybeMsg {
+        internal static string EN_GigabyteMsg {
             get {
-                return ResourceManager.GetString("EN_GigatybeMsg", resourceCulture);
+                return ResourceManager.GetString("EN_GigabyteMsg", resourceCulture);
             }
         }
         
@@ -1088,9 +1088,9 @@ namespace PririVex.Properties {
         /// <summary>
         ///   Ищет локализованную строку, похожую на Гб.
         /// </summary>
-        internal static string PL_GigatybeMsg {
+        internal static string PL_GigabyteMsg {
             get {
-                return ResourceManager.GetString("PL_GigatybeMsg", resourceCulture);
+                return ResourceManager.GetString("PL_GigabyteMsg", resourceCulture);
             }
         }
         
@@ -1435,9 +1435,9 @@ namespace PririVex.Properties {
         /// <summary>
         ///   Ищет локализованную строку, похожую на Гб.
         /// </summary>
-        internal static string RU_GigatybeMsg {
+        internal static string RU_GigabyteMsg {
             get {
-                return ResourceManager.GetString("RU_GigatybeMsg", resourceCulture);
+                return ResourceManager.GetString("RU_GigabyteMsg", resourceCulture);
             }
         }
         
@@ -1791,9 +1791,9 @@ namespace PririVex.Properties {
         /// <summary>
         ///   Ищет локализованную строку, похожую на Gb.
         /// </summary>
-        internal static string UA_GigatybeMsg {
+        internal static string UA_GigabyteMsg {
             get {
-                return ResourceManager.GetString("UA_GigatybeMsg", resourceCulture);
+                return ResourceManager.GetString("UA_GigabyteMsg", resourceCulture);
             }
         }
         
