@@ -45,7 +45,7 @@ namespace PririVex
         }      
         private async Task CheckClientStart(string url)
         {
-            string ftpClientInfoUrl = url + "UpdateInfo.xml";
+            string clientInfoUrl = url + "UpdateInfo.xml";
 
             Intermediate.ProgressText(ProgressTextType.UpdateGetInfo);
             Intermediate.ProgressPercent(0);
@@ -54,7 +54,7 @@ namespace PririVex
             XmlRead xmlRead = new XmlRead();
             Dictionary<string, FileInfoData> serverPatchList = new Dictionary<string, FileInfoData>();        
 
-            if (xmlRead.PatchListRead(ref serverPatchList, ftpClientInfoUrl))
+            if (xmlRead.PatchListRead(ref serverPatchList, clientInfoUrl))
             {
                 if (cancellationToken.IsCancellationRequested)
                 {
@@ -177,8 +177,8 @@ namespace PririVex
                                             return;
                                         }
 
-                                        string ftpFile = url + "/masterwork/" + update.file_folder + "/" + update.file_name + ".zip";
-                                        tasks.Add(PerformDownloadAndUnzipAsync(httpClient, ftpFile, update, stopwatch, semaphores));
+                                        string fileUrl = url + "/masterwork/" + update.file_folder + "/" + update.file_name + ".zip";
+                                        tasks.Add(PerformDownloadAndUnzipAsync(httpClient, fileUrl, update, stopwatch, semaphores));
                                     }
 
                                     await Task.WhenAll(tasks);
@@ -273,7 +273,7 @@ namespace PririVex
             return Task.CompletedTask;
         }
 
-        private async Task PerformDownloadAndUnzipAsync(HttpClient httpClient, string ftpFileUrl, FileInfoData fileInfoData, Stopwatch stopwatch, SemaphoreSlim semaphore)
+        private async Task PerformDownloadAndUnzipAsync(HttpClient httpClient, string fileUrl, FileInfoData fileInfoData, Stopwatch stopwatch, SemaphoreSlim semaphore)
         {
             try
             {
@@ -282,7 +282,7 @@ namespace PririVex
                     return;
                 }
 
-                await DownloadAndUnzipFileAsync(httpClient, ftpFileUrl, fileInfoData, stopwatch);
+                await DownloadAndUnzipFileAsync(httpClient, fileUrl, fileInfoData, stopwatch);
             }
             finally
             {
@@ -290,7 +290,7 @@ namespace PririVex
             }
         }
 
-        private async Task DownloadAndUnzipFileAsync(HttpClient httpClient, string ftpFileUrl, FileInfoData fileInfoData, Stopwatch stopwatch)
+        private async Task DownloadAndUnzipFileAsync(HttpClient httpClient, string fileUrl, FileInfoData fileInfoData, Stopwatch stopwatch)
         {
             if (cancellationToken.IsCancellationRequested)
             {
@@ -315,7 +315,7 @@ namespace PririVex
 
                 try
                 {
-                    using (var response = await httpClient.GetAsync(new Uri(ftpFileUrl), HttpCompletionOption.ResponseHeadersRead))
+                    using (var response = await httpClient.GetAsync(new Uri(fileUrl), HttpCompletionOption.ResponseHeadersRead))
                     {
                         response.EnsureSuccessStatusCode();
                         using (var stream = await response.Content.ReadAsStreamAsync())
