@@ -41,8 +41,8 @@ namespace PririVex
             // (1.50/3.00)" with the unit text after each number.
             if (packedsize > 0 && totalBytesDownloaded > 0)
             {
-                packedsizeInGigaBytes = (double)packedsize / (1024.0 * 1024.0 * 1024.0);
-                downloadInGigaBytes = (double)totalBytesDownloaded / (1024.0 * 1024.0 * 1024.0);
+                packedsizeInGigaBytes = packedsize / (1024.0 * 1024.0 * 1024.0);
+                downloadInGigaBytes = totalBytesDownloaded / (1024.0 * 1024.0 * 1024.0);
             }
 
             mainWindow.ProgressText.Dispatcher.Invoke(() =>
@@ -100,8 +100,7 @@ namespace PririVex
             ProgressTextType = type;
             mainWindow.ProgressText.Dispatcher.Invoke(() =>
             {
-                int LanguageSettingsUpdater = Properties.Settings.Default.Language;
-                switch (LanguageSettingsUpdater)
+                switch (Properties.Settings.Default.Language)
                 {
                     case 1:
                         switch (type)
