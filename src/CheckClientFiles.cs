@@ -75,7 +75,7 @@ namespace PririVex
                 {
                     foreach (var fileInfoData in serverPatchList.Values)
                     {
-                        if (checkType && (!checkType || !fileInfoData.file_quick))
+                        if (checkType && !fileInfoData.file_quick)
                         {
                             Intermediate.ProgressPercent(Intermediate.ProgressValue(1));
                             continue;
